@@ -1,0 +1,7 @@
+/// <summary>
+/// One row of a level's grid.
+/// </summary>
+public class LevelRow
+{
+	public LevelCell[] cells;
+}

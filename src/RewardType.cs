@@ -1,0 +1,7 @@
+/// <summary>
+/// The currencies that prices and rewards are given in.
+/// </summary>
+public enum RewardType
+{
+	RUBIES
+}
