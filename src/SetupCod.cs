@@ -82,7 +82,7 @@ public class SetupCod : Setup
 		// disagree. This is a verbatim string, so each quote inside it is written twice. The empty
 		// description is four quotes, which yields "". The level uses 4 colours, 18 moves and a
 		// target score of 50000.
-		string xmlText = @"{
+		string defaultLevelJson = @"{
 	""numberOfColumns"":9,
 	""numberOfRows"":9,
 	""numberOfColours"":4,
@@ -952,7 +952,7 @@ public class SetupCod : Setup
 	""levelModifiers"":[]
 }";
 		// Fills the caller's object in place, and the same reference is returned below.
-		DeserializeLevelConfig (xmlText, defaultLevel);
+		DeserializeLevelConfig (defaultLevelJson, defaultLevel);
 		
 		// This case is logged rather than thrown, so a null level reaches the caller as the return
 		// value.
