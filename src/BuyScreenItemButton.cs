@@ -68,16 +68,16 @@ public class BuyScreenItemButton : MonoBehaviour
 
 	internal void SetTransparent()
 	{
-		UIPanel component = base.gameObject.GetComponent<UIPanel>();
-		if (component != null)
+		UIPanel panel = gameObject.GetComponent<UIPanel>();
+		if (panel != null)
 		{
 			// Both panel and widget alpha are zeroed because the row may carry either component.
-			component.alpha = 0f;
+			panel.alpha = 0f;
 		}
-		UIWidget component2 = base.gameObject.GetComponent<UIWidget>();
-		if (component2 != null)
+		UIWidget widget = gameObject.GetComponent<UIWidget>();
+		if (widget != null)
 		{
-			component2.alpha = 0f;
+			widget.alpha = 0f;
 		}
 	}
 }
