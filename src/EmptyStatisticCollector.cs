@@ -4,10 +4,6 @@
 /// </summary>
 internal class EmptyStatisticCollector : AbstractStatisticReporter
 {
-    public EmptyStatisticCollector()
-    {
-    }
-
     public override void Write(GameUpdate gameUpdate)
     {
     }

@@ -6,10 +6,6 @@ using UnityEngine;
 /// </summary>
 public class SetupCod : Setup
 {
-	public SetupCod()
-	{
-	}
-
 	public override bool mergeSaveFormats { get { return false; } }
 	/// <summary>
 	/// This is true only for the one skin name below. String == compares ordinally, so any
